@@ -15,6 +15,7 @@ using Resto.Front.Api;
 using Resto.Front.Api.UI;
 using Serilog;
 using Splat;
+using ILogger = Serilog.ILogger;
 
 namespace Plugin.App.Services
 {
@@ -58,10 +59,6 @@ namespace Plugin.App.Services
             {
                 try
                 {
-                    // Asks Splat for the widget view before view location; the result is
-                    // discarded, so removing it only changes behavior if resolving the service has
-                    // side effects.
-                    Locator.Current.GetService<IViewFor<WidgetViewModel>>();
                     // A new view model is built on every call, so each opening of the widget
                     // starts with fresh state.
                     var widgetViewModel = new WidgetViewModel(_logger, _operationService, _orderService, _causeService, _notificationService, _configurationService);

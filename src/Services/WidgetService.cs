@@ -53,7 +53,7 @@ namespace Plugin.App.Services
             RxPluginEventHelper.ViewIsOrderChanged.OnNext(IsActivated);
             // Each remote configuration update is turned into an activePlugin key-value pair, so
             // the remote on/off switch runs through the same handler as local changes.
-            _terminalService.SubscribeUpdateConfiguration<PluginConfiguration>(config => StatusHandler(new KeyValuePair<string, object>("activePlugin", config.IsUsagePlugin)));
+            _disposable.Add(_terminalService.SubscribeUpdateConfiguration<PluginConfiguration>(config => StatusHandler(new KeyValuePair<string, object>("activePlugin", config.IsUsagePlugin))));
             // Marked started only after the widget is shown and the subscription is in place.
             _terminal.IsStarted = true;
         }

@@ -1,0 +1,23 @@
+namespace Plugin.App.Enums
+{
+    /// <summary>
+    /// Тип события списка заказов
+    /// </summary>
+    public enum OrderListEventType
+    {
+        /// <summary>
+        /// Добавление
+        /// </summary>
+        Add,
+
+        /// <summary>
+        /// Изменение
+        /// </summary>
+        Update,
+
+        /// <summary>
+        /// Удаление
+        /// </summary>
+        Remove
+    }
+}

@@ -1,0 +1,9 @@
+namespace Plugin.App.Interfaces
+{
+    /// <summary>
+    /// Сервис причин отмены
+    /// </summary>
+    public interface ICauseService
+    {
+    }
+}
