@@ -9,23 +9,6 @@ namespace Plugin.App.Models
     public struct EntityPluginViewEvent<T> where T : class
     {
         /// <summary>
-        /// Изменение представления плагина
-        /// </summary>
-        /// <param name="entity">Сущность</param>
-        /// <param name="state">Представление</param>
-        /// <param name="cancelCause">Причина отмены</param>
-        /// <param name="height">Высота представления</param>
-        /// <param name="comment">Комментарий</param>
-        public EntityPluginViewEvent(T entity, OrderViewState state, DeliveryCancelCauseDto cancelCause, double height, string comment)
-        {
-            Entity = entity;
-            State = state;
-            CancelCause = cancelCause;
-            Height = height;
-            Comment = comment;
-        }
-
-        /// <summary>
         /// Сущность
         /// </summary>
         public T Entity { get; }
@@ -48,5 +31,22 @@ namespace Plugin.App.Models
         /// Комментарий
         /// </summary>
         public string Comment { get; }
+
+        /// <summary>
+        /// Изменение представления плагина
+        /// </summary>
+        /// <param name="entity">Сущность</param>
+        /// <param name="state">Представление</param>
+        /// <param name="cancelCause">Причина отмены</param>
+        /// <param name="height">Высота представления</param>
+        /// <param name="comment">Комментарий</param>
+        public EntityPluginViewEvent(T entity, OrderViewState state, DeliveryCancelCauseDto cancelCause, double height, string comment)
+        {
+            Entity = entity;
+            State = state;
+            CancelCause = cancelCause;
+            Height = height;
+            Comment = comment;
+        }
     }
 }
