@@ -47,7 +47,7 @@ namespace Plugin.App.Services
         /// <inheritdoc />
         public void Start()
         {
-            _logger?.Information($"Starting widget service");
+            _logger?.Information("Starting widget service");
             _viewService.ShowWidget();
             IsActivated = true;
             RxPluginEventHelper.ViewIsOrderChanged.OnNext(IsActivated);
